@@ -1,0 +1,34 @@
+namespace GoogleMobileAds.Api {
+	/// <summary>
+	/// The outcome a purchase reports through RecordResolution, with explicit values.
+	/// </summary>
+	public enum PurchaseResolutionType {
+		Failure = 0,
+		Success = 1,
+		Cancelled = 2,
+		InvalidProduct = 3,
+	}
+
+	/// <summary>
+	/// A purchase names its product by ProductId and reports how it ended through RecordResolution.
+	/// </summary>
+	public interface ICustomInAppPurchase {
+		string ProductId { get; }
+		void RecordResolution(PurchaseResolutionType resolution);
+	}
+
+	public interface ICustomInAppPurchaseProcessor {
+		void ProcessInAppPurchase(ICustomInAppPurchase purchase);
+	}
+
+	public interface IDefaultInAppPurchaseProcessor {
+		void ProcessCompletedInAppPurchase(IInAppPurchaseResult result);
+		bool IsValidPurchase(string sku);
+		string AndroidPublicKey { get; }
+	}
+
+	public interface IInAppPurchaseResult {
+		string ProductId { get; }
+		void FinishPurchase();
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows cockpits[cchange] every frame; its cchange is separate from CockpitChange.cchange.
+/// </summary>
+public class cockpitChange2 : MonoBehaviour {
+
+	private SpriteRenderer image;
+	public Sprite[] cockpits;
+	private CockpitColorChanger changer;
+	public static int cchange;
+	// Use this for initialization
+	void Start () {
+		image = gameObject.GetComponent<SpriteRenderer>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		image.sprite = cockpits[cchange];
+
+	}
+}
