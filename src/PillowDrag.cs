@@ -71,8 +71,8 @@ public class PillowDrag : MonoBehaviour
                 if (detected == true)
                 {
                     indicator.SetActive(false);
-                    // Only the bed at index chekkk is tested, so chekkk must stay within bachy and
-                    // within the three pillowend slots.
+                    // Only the kid at index chekkk is tested; a placed pillow moves it on to the next
+                    // kid, so the kids are served in turn.
                     if (gameObject.GetComponent<Collider2D>().bounds.Intersects(bachy[chekkk].GetComponent<Collider2D>().bounds))
                     {
                         pillo = true;
@@ -81,6 +81,7 @@ public class PillowDrag : MonoBehaviour
                         bachy[chekkk].transform.GetChild(1).gameObject.SetActive(true);
                         bachy[chekkk].transform.GetChild(0).gameObject.GetComponent<SpriteRenderer>().enabled = true;
                         Scenehandler.pillowend[chekkk] = true;
+                        chekkk = (chekkk + 1) % bachy.Length;
                     }
                     detected = false;
                     gameObject.GetComponent<Renderer>().sortingLayerName = "Default";

@@ -19,12 +19,11 @@ public class Scenehandler : MonoBehaviour
     }
 
     /// <summary>
-    /// Unity calls OnEnable, not Onenable, so this only runs if called explicitly.
+    /// Clears the task flags when enabled, and the pillows start again from the first kid.
     /// </summary>
-    void Onenable()
+    void OnEnable()
     {
-        // Loops to index 4, which lies past the four-slot end array.
-        for (int i = 0; i <= 4; i++)
+        for (int i = 0; i < 4; i++)
         {
             end[i] = false;
         }
@@ -35,6 +34,7 @@ public class Scenehandler : MonoBehaviour
             candy[i] = false;
             drinking[i] = false;
         }
+        PillowDrag.chekkk = 0;
 
     }
 	

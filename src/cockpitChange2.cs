@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows cockpits[cchange] every frame; its cchange is separate from CockpitChange.cchange.
+/// Shows the cockpit colour picked in CockpitChange.cchange every frame.
 /// </summary>
 public class cockpitChange2 : MonoBehaviour {
 
@@ -17,7 +17,7 @@ public class cockpitChange2 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		image.sprite = cockpits[cchange];
+		image.sprite = cockpits[CockpitChange.cchange];
 
 	}
 }

@@ -13,10 +13,10 @@ public class stay : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// cockpitChange2.cchange must be a valid index into cockpits.
+	/// CockpitChange.cchange, the picked colour, must be a valid index into cockpits.
 	/// </summary>
 	void Beauty ()
 	{
-		image.sprite = cockpits [cockpitChange2.cchange];
+		image.sprite = cockpits [CockpitChange.cchange];
 	}
 }
