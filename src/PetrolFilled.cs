@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PetrolFilled : MonoBehaviour {
+
+	public static bool filled = false;
+}

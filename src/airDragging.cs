@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class airDragging : MonoBehaviour {
+
+	public static bool done = false;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class jhaaroDrag : MonoBehaviour {
+
+	public static bool end2 = false;
+}

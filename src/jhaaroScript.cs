@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class jhaaroScript : MonoBehaviour {
+
+	public static Color sandkhatam;
+}
