@@ -127,12 +127,10 @@ public class CabinTests {
 		drag.audioListener = sound;
 		ScenHandler cats = Scene.Make ("Cats").With<ScenHandler> ();
 		cats.cat1 = Scene.Make ("Cat 1");
-		cats.cat2 = Scene.Make ("Cat 2");
-		cats.cat3 = Scene.Make ("Cat 3");
-		cats.cat4 = Scene.Make ("Cat 4");
-		cats.done = Scene.Make ("Done");
-		foreach (GameObject hidden in new [] { cats.cat2, cats.cat3, cats.cat4, cats.done })
-			hidden.SetActive (false);
+		cats.cat2 = Scene.Hidden ("Cat 2");
+		cats.cat3 = Scene.Hidden ("Cat 3");
+		cats.cat4 = Scene.Hidden ("Cat 4");
+		cats.done = Scene.Hidden ("Done");
 		Scene.Drag (item, new Vector3 (0, -3, 0));
 		Assert.Equal (-4, item.transform.position.x);
 		Scene.Drag (item, outline.transform.position);

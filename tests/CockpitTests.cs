@@ -80,12 +80,10 @@ public class CockpitTests {
 		picker.cockpit.With<Animator> ();
 		picker.coordinatesOff = Scene.Make ("Coordinates");
 		picker.sliderOn = Scene.Make ("Sliders");
-		picker.colorPicker = Scene.Make ("Colours");
-		picker.indicaotr = Scene.Make ("Hint");
-		picker.indicaotr2 = Scene.Make ("Hint 2");
-		picker.sliderindicaotr = Scene.Make ("Slider hint");
-		foreach (GameObject hidden in new [] { picker.colorPicker, picker.indicaotr, picker.indicaotr2, picker.sliderindicaotr })
-			hidden.SetActive (false);
+		picker.colorPicker = Scene.Hidden ("Colours");
+		picker.indicaotr = Scene.Hidden ("Hint");
+		picker.indicaotr2 = Scene.Hidden ("Hint 2");
+		picker.sliderindicaotr = Scene.Hidden ("Slider hint");
 		Screwopening.i = AppController.count = radioChek.count = radioChek.countnext2 = SliderDragging.slidersCount = 0;
 		Screwopening.oneWorkDone = screwOpening2.oneWorkDone2 = false;
 		return picker;

@@ -98,10 +98,8 @@ public class LuggageTests {
 		GameTime time = clock.With<GameTime> ();
 		time.timer = seconds;
 		time.testFont = new GUIStyle ();
-		time.isDialogueGameOver = Scene.Make ("Game over");
-		time.isDialogueGameSuccess = Scene.Make ("Success");
-		time.isDialogueGameOver.SetActive (false);
-		time.isDialogueGameSuccess.SetActive (false);
+		time.isDialogueGameOver = Scene.Hidden ("Game over");
+		time.isDialogueGameSuccess = Scene.Hidden ("Success");
 		time.animationStoped = Scene.Make ("Belt");
 		time.animationStoped.With<Animator> ();
 		return time;
