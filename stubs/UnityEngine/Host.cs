@@ -48,9 +48,8 @@ namespace UnityEngine {
 			if (loading) {
 				loading = false;
 				foreach (GameObject gameObject in objects.ToArray ())
-					if (gameObject.activeInHierarchy)
-						foreach (Component component in gameObject.components.ToArray ())
-							Wake (component);
+					if (gameObject.transform.parent == null && gameObject.activeSelf)
+						Wake (gameObject);
 			}
 			Input.touches = touches;
 			Time.time += Time.deltaTime;
