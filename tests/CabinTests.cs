@@ -5,12 +5,12 @@ using Xunit;
 
 public class CabinTests {
 	[Fact]
-	public void J24_DustingEverySpotMovesTheSceneOn ()
+	public void J24_CleaningEverySpotMovesTheSceneOn ()
 	{
 		Scene.New ();
 		handler2.chek = false;
-		GameObject[] spots = Enumerable.Range (0, 5).Select (i => {
-			GameObject spot = Scene.Box ("Spot " + i, 2, 0);
+		GameObject[] spots = Enumerable.Range (0, 9).Select (i => {
+			GameObject spot = Scene.Box ("Spot " + i, 2, i / 8 * 3);
 			spot.With<SpriteRenderer> ();
 			Scene.Make ("Hint", spot);
 			return spot;
@@ -27,9 +27,26 @@ public class CabinTests {
 		handler2 handler = Scene.Make ("Handler").With<handler2> ();
 		handler.mover = Scene.Make ("Mover");
 		Animator mover = handler.mover.With<Animator> ();
+		GameObject broom = Scene.Box ("Broom", -4, 2), cleaner = Scene.Box ("Vacuum cleaner", -4, -2);
+		broom.With<jhaaroScript> ().sand = spots [5];
+		vaccumCleaner cleaning = cleaner.With<vaccumCleaner> ();
+		cleaning.dust = spots [6];
+		cleaning.water = spots [7];
+		cleaning.water2 = spots [8];
 		Scene.Drag (duster, new Vector3 (2, 0, 0), 25);
-		Assert.All (spots, spot => Assert.True (spot.GetComponent<SpriteRenderer> ().color.a <= 0));
-		Assert.All (spots, spot => Assert.False (spot.transform.GetChild (0).gameObject.activeSelf));
+		Assert.All (spots.Take (5), spot => Assert.True (spot.GetComponent<SpriteRenderer> ().color.a <= 0));
+		Assert.All (spots.Take (5), spot => Assert.False (spot.transform.GetChild (0).gameObject.activeSelf));
+		Assert.All (spots.Skip (5), spot => Assert.Equal (1, spot.GetComponent<SpriteRenderer> ().color.a));
+		Scene.Frames (100);
+		Scene.Drag (broom, new Vector3 (2, 0, 0), 25);
+		Assert.True (spots [5].GetComponent<SpriteRenderer> ().color.a <= 0);
+		Assert.Equal (new Vector3 (-4, 2, 0), broom.transform.position);
+		Scene.Frames (100);
+		Scene.Drag (cleaner, new Vector3 (2, 0, 0), 25);
+		Scene.Frames (100);
+		Assert.Empty (mover.triggers);
+		Scene.Drag (cleaner, new Vector3 (2, 3, 0), 25);
+		Assert.All (spots.Skip (6), spot => Assert.True (spot.GetComponent<SpriteRenderer> ().color.a <= 0));
 		Assert.Empty (mover.triggers);
 		Scene.Frames (100);
 		Assert.Equal (new [] { "go" }, mover.triggers);
