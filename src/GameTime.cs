@@ -75,12 +75,8 @@ public class GameTime : MonoBehaviour {
       // Inside FixedUpdate, Time.deltaTime returns the fixed step.
       timer -= Time.deltaTime;
       int s = (int)timer;
-      if (s == 60) 
-      {
-        min++;
-        timer = 0;
-        s = 0;
-      }
+      min = s / 60;
+      s = s % 60;
       minutess = min.ToString ();
       secondss = s.ToString ();
 		

@@ -1,12 +1,12 @@
 using UnityEngine;
 /// <summary>
-/// Drags a pillow into a bed. The static detected and chekkk flags are shared by every PillowDrag,
-/// so one touch state serves all pillows.
+/// Drags a pillow into a bed. The static chekkk turn is shared by every PillowDrag; each pillow
+/// keeps its own touch state.
 /// </summary>
 public class PillowDrag : MonoBehaviour
 {
     Vector2 offset;
-    public static bool detected = false;
+    bool detected = false;
     Vector3 initialPosition;
     Vector3 initialScale;
     public GameObject[] bachy;
@@ -17,9 +17,7 @@ public class PillowDrag : MonoBehaviour
     // Use this for initialization
     void Awake()
     {
-        // Saved as a local position because the release restores localPosition;
-        // CallInitialPosition stores a world position instead, which matches only when the parent
-        // sits at the origin.
+        // Saved as a local position because the release restores localPosition.
         initialPosition = transform.localPosition;
         initialScale = transform.localScale;
     }
@@ -29,7 +27,7 @@ public class PillowDrag : MonoBehaviour
     }
     public void CallInitialPosition()
     {
-        initialPosition = transform.position;
+        initialPosition = transform.localPosition;
     }
     
     // Update is called once per frame

@@ -11,11 +11,11 @@ public class Scale : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Grows by 0.01 each frame; while both axes stay at or below 1.3 the second step undoes
-		// the growth.
+		// Grows by 0.01 each frame; once either axis passes 1.3 the second step undoes the growth,
+		// so the scale stops at 1.3.
 		gameObject.transform.localScale = new Vector3 (x+=0.01f, y+=0.01f, 0);
 	
-		if (x <= 1.3 && y<=1.3) {
+		if (x > 1.3 || y > 1.3) {
 			Debug.Log("adasdsa");
 			gameObject.transform.localScale = new Vector3 (x-=0.01f, y-=0.01f, 0);
 		}

@@ -47,7 +47,7 @@ public class ScenHandler : MonoBehaviour {
 		if(itemsDrags.count >= 18)
 		{
 			cat3.SetActive(false);
-			cat2.transform.localPosition = new Vector3(0.23f, -0.2f,0);
+			cat3.transform.localPosition = new Vector3(0.23f, -0.2f,0);
 
 			cat4.SetActive(true);
 			cat4.transform.localPosition = new Vector3(-1.893f, -0.2f,0);

@@ -21,7 +21,7 @@ public class boxDrag : MonoBehaviour {
 	}
 		
 	public void CallInitialPosition(){
-		initialPosition = transform.position;
+		initialPosition = transform.localPosition;
 		image = gameObject.GetComponent<SpriteRenderer>();
 
 	}
@@ -34,9 +34,9 @@ public class boxDrag : MonoBehaviour {
 		// Touch input is ignored while AppController.isDialogue is set.
 		if(Utility.isTouched() && !AppController.isDialogue)
 		{	
-		// Drag starts only on a touch beginning over this collider; offset keeps the grab point
-		// under the finger.
-		if(Utility.getTouched_Phase2D(0)==TouchPhase.Began && GetComponent<Collider2D>() == Physics2D.OverlapPoint(Utility.getPositionVector2()))
+		// Drag starts only on a touch beginning over this collider while the bag is shown; offset
+		// keeps the grab point under the finger.
+		if(Utility.getTouched_Phase2D(0)==TouchPhase.Began && GetComponent<SpriteRenderer>().enabled && GetComponent<Collider2D>() == Physics2D.OverlapPoint(Utility.getPositionVector2()))
 			{
 				detected = true;
 				offset = new Vector2(this.transform.position.x-Utility.getPositionVector2().x,this.transform.position.y-Utility.getPositionVector2().y);

@@ -60,7 +60,7 @@ public class coordinatesDraggg : MonoBehaviour {
 						if (Utility.getTouched_Phase2D(0) == TouchPhase.Stationary)
                        {
 					}
-				    if (Utility.getTouched_Phase2D(0) == TouchPhase.Ended || Utility.getTouched_Phase2D(0) == TouchPhase.Ended)
+				    if (Utility.getTouched_Phase2D(0) == TouchPhase.Ended || Utility.getTouched_Phase2D(0) == TouchPhase.Canceled)
                       {
 							detected = false;
 							transform.position = initialPosition;

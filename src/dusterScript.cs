@@ -51,7 +51,7 @@ public class dusterScript : MonoBehaviour
     }
     public void CallInitialPosition()
     {
-        initialPosition = transform.position;
+        initialPosition = transform.localPosition;
     }
     // Use this for initialization
     void Start()
@@ -218,8 +218,6 @@ public class dusterScript : MonoBehaviour
                     detected = false;
 					gameObject.GetComponent<Renderer>().sortingLayerName = "Default";
 					gameObject.GetComponent<Renderer>().sortingOrder = 6;
-                    // Restored as a local position although CallInitialPosition saves a world
-                    // position.
                     transform.localPosition = initialPosition;
                     transform.localScale = initialScale;
                 }

@@ -97,6 +97,16 @@ public class CabinTests {
 		return kid;
 	}
 
+	static GameObject Pillow (float x, GameObject[] kids)
+	{
+		GameObject pillow = Scene.Box ("Pillow", x, -2);
+		pillow.With<SpriteRenderer> ();
+		PillowDrag drag = pillow.With<PillowDrag> ();
+		drag.bachy = kids;
+		drag.indicator = Scene.Make ("Hint");
+		return pillow;
+	}
+
 	[Fact]
 	public void J26_PillowsForEachKidInTurnFinishTheFirstTask ()
 	{
@@ -104,11 +114,7 @@ public class CabinTests {
 		Scenehandler.end [3] = Scenehandler.pillowend [1] = true;
 		PillowDrag.chekkk = 2;
 		GameObject[] kids = { Kid (0), Kid (1), Kid (2) };
-		GameObject pillow = Scene.Box ("Pillow", -4, -2);
-		pillow.With<SpriteRenderer> ();
-		PillowDrag drag = pillow.With<PillowDrag> ();
-		drag.bachy = kids;
-		drag.indicator = Scene.Make ("Hint");
+		GameObject pillow = Pillow (-4, kids), other = Pillow (-6, kids);
 		Scenehandler handler = Scene.Make ("Scene").With<Scenehandler> ();
 		handler.isisDialogueActive = Scene.Hidden ("Done");
 		Host.Step ();
@@ -118,6 +124,7 @@ public class CabinTests {
 		Assert.Equal (-4, pillow.transform.position.x);
 		foreach (GameObject kid in kids)
 			Scene.Drag (pillow, kid.transform.position);
+		Assert.Equal (-6, other.transform.position.x);
 		Host.Step ();
 		Assert.True (Scenehandler.end [0]);
 		Assert.All (kids, kid => Assert.True (kid.transform.GetChild (1).gameObject.activeSelf));

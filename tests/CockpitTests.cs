@@ -331,7 +331,8 @@ public class CockpitTests {
 		Scene.Tap (handle);
 		Assert.Same (down.handl, handle.GetComponent<SpriteRenderer> ().sprite);
 		Assert.False (down.indic.activeSelf);
-		Assert.Equal (1, grows.localScale.x, 3);
+		Scene.Frames (40);
+		Assert.Equal (1.3, grows.localScale.x, 2);
 		Assert.Equal (0, grows.localScale.z);
 		events.gameObject.SendMessage ("PlayNextANim");
 		events.gameObject.SendMessage ("EnableBtnCol");

@@ -119,6 +119,14 @@ public class LuggageTests {
 		Host.Step ();
 		Assert.False (time.isDialogueGameSuccess.activeSelf);
 		Assert.Equal (0, AppController.GetScore ());
+
+		Scene.New ();
+		time = Timer (61);
+		Host.Step ();
+		Assert.Equal ("01 : 00", GUI.drawn [0].text);
+		Scene.Frames (50);
+		Assert.Equal ("00 : 59", GUI.drawn [0].text);
+		Assert.False (time.isDialogueGameOver.activeSelf);
 	}
 
 	[Fact]
