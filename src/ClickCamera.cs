@@ -113,7 +113,7 @@ public class ClickCamera : MonoBehaviour {
 			Debug.Log ("That path exists already.");
 			return;
 		}
-		DirectoryInfo di = Directory.CreateDirectory (Application.persistentDataPath + "/../../../../DCIM/BabyAirlines");
+		Directory.CreateDirectory (Application.persistentDataPath + "/../../../../DCIM/BabyAirlines");
 	}
 
 	/// <summary>

@@ -25,7 +25,7 @@ public class Score : MonoBehaviour {
   void Update () 
   {
     // Rebuilt every frame from the stored score, and OnGUI only draws it.
-    _bubbleTxt = string.Empty + AppController.GetScore();
+    _bubbleTxt = AppController.GetScore().ToString();
 
   }
   
