@@ -23,7 +23,7 @@ public class Scenehandler : MonoBehaviour
     /// </summary>
     void OnEnable()
     {
-        for (int i = 0; i < 4; i++)
+        for (int i = 0; i < end.Length; i++)
         {
             end[i] = false;
         }

@@ -17,7 +17,7 @@ public class oNClick : MonoBehaviour {
   void Start () 
   {
 		// Each Start resets all 15 slots to true, so the guard restarts whenever any item loads.
-		for(int i = 0;i< 15;i++)
+		for(int i = 0;i< chek.Length;i++)
 		  {
 		    chek[i] = true;
       }

@@ -21,7 +21,7 @@ public class radioChek : MonoBehaviour {
 	public int indPasChek;
 	void Awake()
 	{
-		for (int i=0; i<10; i++) {
+		for (int i=0; i<chek.Length; i++) {
 			chek[i] = false;
 		}
 	}
